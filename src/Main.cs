@@ -608,7 +608,9 @@ namespace Ausgleichssystem
 			ySoll = unchecked((int)(System.Math.Round(100.0 - System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0)));
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			e.Graphics.DrawLine(new Pen(Color.Blue, 5f), 100, 100, xSoll, ySoll);
+			using (Pen pen = new Pen(Color.Blue, 5f)) {
+				e.Graphics.DrawLine(pen, 100, 100, xSoll, ySoll);
+			}
 			
 			// The red beam uses the slider value directly and adds the sine, because screen y
 			// grows downward. Together with the blue beam it forms one straight beam through the
@@ -621,7 +623,9 @@ namespace Ausgleichssystem
 			yIst = unchecked((int)(System.Math.Round(100.0 + System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0)));
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			e.Graphics.DrawLine(new Pen(Color.Red, 5f), 100, 100, xIst, yIst);
+			using (Pen pen = new Pen(Color.Red, 5f)) {
+				e.Graphics.DrawLine(pen, 100, 100, xIst, yIst);
+			}
 			
 		}
 		
@@ -665,7 +669,9 @@ namespace Ausgleichssystem
 			yIst = unchecked((int)(System.Math.Round(100.0 - System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0)));
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			e.Graphics.DrawLine(new Pen(Color.Blue, 5f), 100, 100, xIst, yIst);
+			using (Pen pen = new Pen(Color.Blue, 5f)) {
+				e.Graphics.DrawLine(pen, 100, 100, xIst, yIst);
+			}
 			
 			xSoll = TrackBarIst.Value;
 			xSoll = unchecked((int)(System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0)));
@@ -674,7 +680,9 @@ namespace Ausgleichssystem
 			ySoll = unchecked((int)(System.Math.Round(100.0 + System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0)));
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			e.Graphics.DrawLine(new Pen(Color.Red, 5f), 100, 100, xSoll, ySoll);
+			using (Pen pen = new Pen(Color.Red, 5f)) {
+				e.Graphics.DrawLine(pen, 100, 100, xSoll, ySoll);
+			}
 			
 		}
 		
@@ -741,30 +749,45 @@ namespace Ausgleichssystem
 		/// <summary>
 		/// Runs every 50 ms while recording is on, so about 20 rows are written per second. It
 		/// needs an open workbook; before Button1 has been clicked, ActiveCell has nothing to refer
-		/// to.
+		/// to, and the catch ends the recording.
 		/// </summary>
 		private void Timer1_Tick(object sender, System.EventArgs e)
 		{
-			// Each tick writes one row with SOLL in the current cell and IST to its right. It then
-			// moves back to the first column of the next row. The writes begin wherever the active
-			// cell is, which Button1_Click sets to A1.
-			Excel.ActiveCell.FormulaR1C1 = TextBoxSoll.Text;
-			Excel.ActiveCell.get_Offset(0, 1).Activate();
-			
-			Excel.ActiveCell.FormulaR1C1 = TextBoxIst.Text;
-			Excel.ActiveCell.get_Offset(1, -1).Activate();
+			try {
+				// Each tick writes one row with SOLL in the current cell and IST to its right. It then
+				// moves back to the first column of the next row. The writes begin wherever the active
+				// cell is, which Button1_Click sets to A1.
+				Excel.ActiveCell.FormulaR1C1 = TextBoxSoll.Text;
+				Excel.ActiveCell.get_Offset(0, 1).Activate();
+				
+				Excel.ActiveCell.FormulaR1C1 = TextBoxIst.Text;
+				Excel.ActiveCell.get_Offset(1, -1).Activate();
+			} catch (Exception exc) {
+				ProjectData.SetProjectError(exc);
+				Exception ex = exc;
+				Timer1.Enabled = false;
+				ProjectData.ClearProjectError();
+			}
 		}
 		
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			// Opens a fixed path and then adds a new sheet, so each click writes into a fresh
-			// sheet in front of the old ones. If the file is missing, Open throws, and this
-			// handler has no catch.
-			Excel.Workbooks.Open("C:\\Test.xls", Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
-			
-			Excel.Sheets.Add(Missing.Value, Missing.Value, Missing.Value, Missing.Value);
-			Excel.Visible = true;
-			Excel.get_Range("A1", Missing.Value).Select();
+			try {
+				// Opens a fixed path once and then adds a new sheet, so each click writes into a
+				// fresh sheet in front of the old ones. If the file is missing or locked, Open
+				// throws, and the catch drops it, so no sheet is added.
+				if (Excel.Workbooks.Count == 0) {
+					Excel.Workbooks.Open("C:\\Test.xls", Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+				}
+				
+				Excel.Sheets.Add(Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+				Excel.Visible = true;
+				Excel.get_Range("A1", Missing.Value).Select();
+			} catch (Exception exc) {
+				ProjectData.SetProjectError(exc);
+				Exception ex = exc;
+				ProjectData.ClearProjectError();
+			}
 		}
 		[STAThread()]
 		public static void StartApplication()

@@ -50,7 +50,13 @@ namespace Excel
 			this.application = application;
 		}
 
-		/// <summary>Opens the workbook at Filename and makes it active; fails when no file is there.</summary>
+		/// <summary>How many workbooks are open: 0 or 1.</summary>
+		public int Count { get; private set; }
+
+		/// <summary>
+		/// Opens the workbook at Filename as the file holds it, with one sheet Tabelle1, since no
+		/// changes are ever saved; fails when no file is there.
+		/// </summary>
 		public void Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
 			object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null,
 			object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
@@ -59,10 +65,10 @@ namespace Excel
 			if (!File.Exists(Filename)) {
 				throw new FileNotFoundException("'" + Filename + "' konnte nicht gefunden werden.", Filename);
 			}
-			if (application.WorkbookSheets.Count == 0) {
-				application.WorkbookSheets.Add(new Worksheet("Tabelle1"));
-			}
+			application.WorkbookSheets.Clear();
+			application.WorkbookSheets.Add(new Worksheet("Tabelle1"));
 			application.ActiveSheet = application.WorkbookSheets[0];
+			Count = 1;
 		}
 	}
 

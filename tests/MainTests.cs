@@ -195,13 +195,32 @@ namespace Ausgleichssystem.Tests
 		}
 
 		[Fact]
-		public void OpenTable_WithoutTheFile_FailsAndAddsNoSheet()
+		public void Recording_BeforeTheTableIsOpened_Stops()
+		{
+			main.Button2.PerformClick();
+
+			Tick();
+
+			Assert.False(main.Timer1.Enabled);
+		}
+
+		[Fact]
+		public void OpenTableAgain_KeepsTheWorkbookAndAddsAFurtherSheet()
+		{
+			Record(Tick);
+
+			Assert.Contains("Tabelle3!A1 = 0", Record(Tick));
+		}
+
+		[Fact]
+		public void OpenTable_WithoutTheFile_AddsNoSheet()
 		{
 			File.Delete(Table);
 
-			Assert.ThrowsAny<Exception>(() => main.Button1.PerformClick());
+			main.Button1.PerformClick();
 
 			Assert.Null(main.Excel.ActiveCell);
+			Assert.False(main.Excel.Visible);
 		}
 	}
 }
