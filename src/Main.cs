@@ -601,11 +601,11 @@ namespace Ausgleichssystem
 			// Screen angle is 180 minus the slider value, so the blue beam points left from the
 			// centre (100,100) and rises as the value grows. Example: value 30 gives angle 150, x
 			// = round(100 + cos150°·75) = 35, y = round(100 − sin150°·75) = 63.
-			xSoll = unchecked((int)(180 - TrackBarSoll.Value));
-			xSoll = unchecked((int)(System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0)));
+			xSoll = 180 - TrackBarSoll.Value;
+			xSoll = (int)System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0);
 			
-			ySoll = unchecked((int)(180 - TrackBarSoll.Value));
-			ySoll = unchecked((int)(System.Math.Round(100.0 - System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0)));
+			ySoll = 180 - TrackBarSoll.Value;
+			ySoll = (int)System.Math.Round(100.0 - System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Blue, 5f)) {
@@ -617,10 +617,10 @@ namespace Ausgleichssystem
 			// centre. Example: value 30 gives x = 165, y = round(100 + 37.5) = 138, the mirror of
 			// the blue end point (35,63).
 			xIst = TrackBarSoll.Value;
-			xIst = unchecked((int)(System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0)));
+			xIst = (int)System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0);
 			
 			yIst = TrackBarSoll.Value;
-			yIst = unchecked((int)(System.Math.Round(100.0 + System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0)));
+			yIst = (int)System.Math.Round(100.0 + System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Red, 5f)) {
@@ -662,11 +662,11 @@ namespace Ausgleichssystem
 			// Same geometry as the SOLL picture, but it is driven by TrackBarIst. The 75-pixel
 			// beam half-length and the centre at 100 fit the 200×200 picture box. With the slider
 			// range of −30 to 30, no end point leaves the box.
-			xIst = unchecked((int)(180 - TrackBarIst.Value));
-			xIst = unchecked((int)(System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0)));
+			xIst = 180 - TrackBarIst.Value;
+			xIst = (int)System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0);
 			
-			yIst = unchecked((int)(180 - TrackBarIst.Value));
-			yIst = unchecked((int)(System.Math.Round(100.0 - System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0)));
+			yIst = 180 - TrackBarIst.Value;
+			yIst = (int)System.Math.Round(100.0 - System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Blue, 5f)) {
@@ -674,10 +674,10 @@ namespace Ausgleichssystem
 			}
 			
 			xSoll = TrackBarIst.Value;
-			xSoll = unchecked((int)(System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0)));
+			xSoll = (int)System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0);
 			
 			ySoll = TrackBarIst.Value;
-			ySoll = unchecked((int)(System.Math.Round(100.0 + System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0)));
+			ySoll = (int)System.Math.Round(100.0 + System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Red, 5f)) {
