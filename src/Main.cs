@@ -582,7 +582,6 @@ namespace Ausgleichssystem
 				PictureBoxSoll.Refresh();
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -644,7 +643,6 @@ namespace Ausgleichssystem
 				PictureBoxSoll.Refresh();
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -699,7 +697,6 @@ namespace Ausgleichssystem
 				
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -718,7 +715,6 @@ namespace Ausgleichssystem
 				
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				ProjectData.ClearProjectError();
 			}
 			
@@ -764,7 +760,6 @@ namespace Ausgleichssystem
 				Excel.ActiveCell.get_Offset(1, -1).Activate();
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				Timer1.Enabled = false;
 				ProjectData.ClearProjectError();
 			}
@@ -785,7 +780,6 @@ namespace Ausgleichssystem
 				Excel.get_Range("A1", Missing.Value).Select();
 			} catch (Exception exc) {
 				ProjectData.SetProjectError(exc);
-				Exception ex = exc;
 				ProjectData.ClearProjectError();
 			}
 		}
