@@ -592,38 +592,38 @@ namespace Ausgleichssystem
 		/// </summary>
 		private void PictureBoxSoll_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			int xSoll;
-			int ySoll;
-			int xIst;
-			int yIst;
+			int xLinks;
+			int yLinks;
+			int xRechts;
+			int yRechts;
 			
 			// Screen angle is 180 minus the slider value, so the blue beam points left from the
 			// centre (100,100) and rises as the value grows. Example: value 30 gives angle 150, x
 			// = round(100 + cos150°·75) = 35, y = round(100 − sin150°·75) = 63.
-			xSoll = 180 - TrackBarSoll.Value;
-			xSoll = (int)System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0);
+			xLinks = 180 - TrackBarSoll.Value;
+			xLinks = (int)System.Math.Round(100.0 + System.Math.Cos((xLinks * Math.PI) / 180.0) * 75.0);
 			
-			ySoll = 180 - TrackBarSoll.Value;
-			ySoll = (int)System.Math.Round(100.0 - System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0);
+			yLinks = 180 - TrackBarSoll.Value;
+			yLinks = (int)System.Math.Round(100.0 - System.Math.Sin((yLinks * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Blue, 5f)) {
-				e.Graphics.DrawLine(pen, 100, 100, xSoll, ySoll);
+				e.Graphics.DrawLine(pen, 100, 100, xLinks, yLinks);
 			}
 			
 			// The red beam uses the slider value directly and adds the sine, because screen y
 			// grows downward. Together with the blue beam it forms one straight beam through the
 			// centre. Example: value 30 gives x = 165, y = round(100 + 37.5) = 138, the mirror of
 			// the blue end point (35,63).
-			xIst = TrackBarSoll.Value;
-			xIst = (int)System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0);
+			xRechts = TrackBarSoll.Value;
+			xRechts = (int)System.Math.Round(100.0 + System.Math.Cos((xRechts * Math.PI) / 180.0) * 75.0);
 			
-			yIst = TrackBarSoll.Value;
-			yIst = (int)System.Math.Round(100.0 + System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0);
+			yRechts = TrackBarSoll.Value;
+			yRechts = (int)System.Math.Round(100.0 + System.Math.Sin((yRechts * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Red, 5f)) {
-				e.Graphics.DrawLine(pen, 100, 100, xIst, yIst);
+				e.Graphics.DrawLine(pen, 100, 100, xRechts, yRechts);
 			}
 			
 		}
@@ -652,34 +652,34 @@ namespace Ausgleichssystem
 		/// </summary>
 		private void PictureBoxIst_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			int xIst;
-			int yIst;
-			int xSoll;
-			int ySoll;
+			int xLinks;
+			int yLinks;
+			int xRechts;
+			int yRechts;
 			
 			// Same geometry as the SOLL picture, but it is driven by TrackBarIst. The 75-pixel
 			// beam half-length and the centre at 100 fit the 200×200 picture box. With the slider
 			// range of −30 to 30, no end point leaves the box.
-			xIst = 180 - TrackBarIst.Value;
-			xIst = (int)System.Math.Round(100.0 + System.Math.Cos((xIst * Math.PI) / 180.0) * 75.0);
+			xLinks = 180 - TrackBarIst.Value;
+			xLinks = (int)System.Math.Round(100.0 + System.Math.Cos((xLinks * Math.PI) / 180.0) * 75.0);
 			
-			yIst = 180 - TrackBarIst.Value;
-			yIst = (int)System.Math.Round(100.0 - System.Math.Sin((yIst * Math.PI) / 180.0) * 75.0);
+			yLinks = 180 - TrackBarIst.Value;
+			yLinks = (int)System.Math.Round(100.0 - System.Math.Sin((yLinks * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Blue, 5f)) {
-				e.Graphics.DrawLine(pen, 100, 100, xIst, yIst);
+				e.Graphics.DrawLine(pen, 100, 100, xLinks, yLinks);
 			}
 			
-			xSoll = TrackBarIst.Value;
-			xSoll = (int)System.Math.Round(100.0 + System.Math.Cos((xSoll * Math.PI) / 180.0) * 75.0);
+			xRechts = TrackBarIst.Value;
+			xRechts = (int)System.Math.Round(100.0 + System.Math.Cos((xRechts * Math.PI) / 180.0) * 75.0);
 			
-			ySoll = TrackBarIst.Value;
-			ySoll = (int)System.Math.Round(100.0 + System.Math.Sin((ySoll * Math.PI) / 180.0) * 75.0);
+			yRechts = TrackBarIst.Value;
+			yRechts = (int)System.Math.Round(100.0 + System.Math.Sin((yRechts * Math.PI) / 180.0) * 75.0);
 			
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 			using (Pen pen = new Pen(Color.Red, 5f)) {
-				e.Graphics.DrawLine(pen, 100, 100, xSoll, ySoll);
+				e.Graphics.DrawLine(pen, 100, 100, xRechts, yRechts);
 			}
 			
 		}
